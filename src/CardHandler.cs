@@ -655,7 +655,7 @@ public class CardHandler : ActivableSpot {
 				testo3.gameObject.SetActive(true);
 				CentraleLevelManager.LevelManager.isShowingCard = true;
 				// Logs the sprite path being loaded for this card.
-				Debug.Log("Cards/" + PlayerPrefs.GetString("Lingua") + "/card_pluvia_pioggia" + PlayerPrefs.GetString("Lingua"));
+				Debug.Log("Cards/" + PlayerPrefs.GetString("Lingua") + "/card_pluvia_pioggia_" + PlayerPrefs.GetString("Lingua"));
 				newSprite = Resources.Load<Sprite>("Cards/" + PlayerPrefs.GetString("Lingua") + "/card_pluvia_pioggia_" + PlayerPrefs.GetString("Lingua"));
 				if (newSprite == null) throw new Exception("Couldn't find Sprite with name");
 				cardImage.sprite = newSprite;
