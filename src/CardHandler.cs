@@ -442,8 +442,10 @@ public class CardHandler : ActivableSpot {
 		Velocita.text = dictionary[PlayerPrefs.GetString("Lingua")]["velocita"];
 
 		// Stops a HidePanel that may still be waiting from an earlier DismissCard. Without this,
-		// reopening a card within one second would see its panel switched off under it.
+		// reopening a card within one second would see its panel switched off under it. The
+		// scrollbar is reset here, as the stopped HidePanel would have done.
 		StopAllCoroutines();
+		scroll.value = 1;
 		switch (card)
 		{
 			// This card has no ratings and no third fact, so all eight rating labels are emptied
@@ -738,8 +740,10 @@ public class CardHandler : ActivableSpot {
 				panel.SetActive(true);
 				animator.SetBool("active", true);
 				break;
-			// Unknown card names leave the panel and isShowingCard unchanged.
+			// Unknown card names leave the panel and isShowingCard unchanged, but a panel that was
+			// closing when its HidePanel was stopped above is hidden again.
 			default:
+				if (panel.activeSelf && !CentraleLevelManager.LevelManager.isShowingCard) StartCoroutine(HidePanel());
 				break;
 		}
 	}

@@ -104,17 +104,26 @@ public class CardTests
 	}
 
 	[Fact]
-	public void ACardReopenedWithinTheSecondStaysShown()
+	public void ACardReopenedWithinTheSecondStaysShownAtTheTopAndAnUnknownNameLetsTheClosingPanelHide()
 	{
 		CardHandler card = Scene("EN");
 		card.PresentCardsWithImage("neve");
+		card.scroll.value = 0.25f;
 		card.DismissCard();
 		MonoBehaviour.AdvanceClock(0.5f);
 
 		card.PresentCardsWithImage("nuvola");
+		Assert.Equal(1f, card.scroll.value);
+		card.PresentCardsWithImage("grandine");
 		MonoBehaviour.AdvanceClock(1);
 		Assert.True(card.panel.activeSelf && card.buttonExit.activeSelf);
 		Assert.True(CentraleLevelManager.LevelManager.isShowingCard);
+
+		card.DismissCard();
+		MonoBehaviour.AdvanceClock(0.5f);
+		card.PresentCardsWithImage("grandine");
+		MonoBehaviour.AdvanceClock(1);
+		Assert.False(card.panel.activeSelf || card.buttonExit.activeSelf);
 	}
 
 	[Fact]
