@@ -37,8 +37,6 @@ public class CardHandler : ActivableSpot {
 	/// </summary>
 	protected Dictionary<string, Dictionary<string,string>> dictionary;
 
-	private static Dictionary<string, int> kp;
-
 	/// <summary>
 	/// Fills both language tables once, before any card can be shown. Dictionary.Add throws on a
 	/// duplicate key, so each key may appear only once per language. The order of the Add calls
